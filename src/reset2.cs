@@ -1,0 +1,55 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using System.Collections;
+
+public class reset2 : MonoBehaviour
+{
+    public bool delete = false;
+
+    void Awake()
+    {
+
+    }
+
+    // ボタンが押されたら
+    public void ButtonPush()
+    {
+        StartCoroutine("E");
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+    IEnumerator E()
+    {
+        GameObject obj = GameObject.Find("BackGround");
+        Destroy(obj);
+        yield return new WaitForSeconds(0.2f);
+
+        // The interstitial is released first, because the lookup needs "banner2" before that
+        // object is destroyed.
+        GameObject.Find("banner2").GetComponent<AdMob2>().interstitial.Destroy();
+
+        GameObject obj2 = GameObject.Find("banner2");
+        Destroy(obj2);
+
+
+        // All three branches load ToHomeScene, so the CLEARSTAGE value does not change the
+        // outcome.
+        int ClearStage = PlayerPrefs.GetInt("CLEARSTAGE");
+        if (ClearStage == 2)
+        {
+            SceneManager.LoadScene("ToHomeScene");
+        }
+        else if (ClearStage == 3)
+        {
+            SceneManager.LoadScene("ToHomeScene");
+        }
+        else
+        {
+            SceneManager.LoadScene("ToHomeScene");
+        }
+    }
+}

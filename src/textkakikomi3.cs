@@ -1,0 +1,38 @@
+using System.IO;
+using UnityEngine;
+
+public class textkakikomi3 : MonoBehaviour
+{
+    void Start()
+    {
+        // Runs once per scene load, so each load appends one line.
+        WriteAndRead(string.Empty);
+        print( Application.dataPath );
+        
+    }
+
+  public void  WriteAndRead( string text  )
+  {
+    float timeE = PlayerPrefs.GetFloat("TIME3");//クリアタイムを入れる
+    FileInfo fi = new FileInfo(Application.persistentDataPath + "/rank3.txt");
+
+    // AppendText creates rank3.txt if it does not exist.
+    StreamWriter sw = fi.AppendText();
+   
+    
+    // Two decimals, padded to six characters. For example, 12.5 becomes " 12.50".
+    sw.WriteLine(timeE.ToString("F2").PadLeft(6,' ')) ;
+    sw.Flush();
+    sw.Close();
+
+    StreamReader sr = new StreamReader( fi.OpenRead());
+
+    while (sr.Peek() != -1)
+    {
+        print(sr.ReadLine());
+    }
+    sr.Close();
+
+    
+  }
+}

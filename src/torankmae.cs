@@ -1,0 +1,26 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class torankmae : MonoBehaviour {
+	// Use this for initialization
+	void Awake () {
+	}
+	
+    public void ButtonPush()
+    {
+        // E is started by name, so renaming it breaks this without any compile error.
+        StartCoroutine("E");
+    }
+
+	// Update is called once per frame
+	void Update () {
+		
+	}
+  private IEnumerator E() {
+  // Shorter delay than the other buttons: 0.2 s of scaled time.
+  yield return new WaitForSeconds(.2f);
+        SceneManager.LoadScene("ToRankingScene");
+}
+}
