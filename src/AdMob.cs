@@ -44,5 +44,6 @@ public class AdMob : MonoBehaviour {
 	}
 
 	public void destroy(){
+		bannerView.Destroy ();
 	}
 }
