@@ -15,7 +15,9 @@ public abstract class Scene
     {
         Engine.Reset();
         PlayerPrefs.DeleteAll();
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory().FullName);
+        string data = Path.Combine(Path.GetTempPath(), "unity-persistent-data-tests");
+        if (Directory.Exists(data)) Directory.Delete(data, true);
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", data);
     }
 
     protected static GameObject Make(string name, params Type[] components)

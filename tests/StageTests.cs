@@ -154,6 +154,7 @@ public class StageTests : Scene
         Assert.Equal(RigidbodyConstraints2D.FreezeAll, character.GetComponent<Rigidbody2D>().constraints);
         Assert.True(character.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("kuria"));
         Run(0.02f);
+        Assert.True(GameObject.Find("sound").GetComponent<AudioSource>().isPlaying);
         Assert.Equal(new[] { " 12.34" }, File.ReadAllLines(DataFile("rank.txt")));
         AssertLoadsAfter(3.98f, "ClearScene");
     }

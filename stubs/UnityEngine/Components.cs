@@ -131,7 +131,7 @@ namespace UnityEngine
     public sealed class Microphone
     {
         internal static float[] recorded;
-        static Stopwatch since;
+        internal static Stopwatch since;
         static AudioClip recording;
 
         /// <summary>Null when there is no microphone.</summary>

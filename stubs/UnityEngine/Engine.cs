@@ -33,6 +33,7 @@ namespace UnityEngine
             frames = 0; scene = string.Empty; nextScene = null; HasQuit = false;
             Camera.current = null;
             Microphone.recorded = null;
+            Microphone.since = null;
         }
 
         /// <summary>Presses a key for the next frame.</summary>
@@ -122,7 +123,7 @@ namespace UnityEngine
             components.RemoveAll(c => c.destroyed);
         }
 
-        /// <summary>An active copy of an object, its components' fields and its children.</summary>
+        /// <summary>An active copy of an object, of its components' public fields (what Unity saves) and of its children.</summary>
         internal static GameObject Clone(GameObject original, Vector3? position)
         {
             GameObject copy = Copy(original, null);
@@ -143,9 +144,8 @@ namespace UnityEngine
             foreach (Component component in original.components.Where(c => !(c is Transform)))
             {
                 Component duplicate = copy.AddComponent(component.GetType());
-                for (Type type = component.GetType(); type != typeof(Component); type = type.BaseType)
-                    foreach (FieldInfo info in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        info.SetValue(duplicate, info.GetValue(component));
+                foreach (FieldInfo info in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                    info.SetValue(duplicate, info.GetValue(component));
             }
             foreach (Transform child in original.transform.children) Copy(child.gameObject, copy.transform);
             return copy;
