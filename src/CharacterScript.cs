@@ -53,6 +53,9 @@ public class CharacterScript : MonoBehaviour {
         anim = GetComponent<Animator>();
         // RigidBody2Dを取得
         rigidbody2D = GetComponent<Rigidbody2D>();
+        // Fetched before the permission check, so that without the permission FixedUpdate reads
+        // silence.
+        audios = GetComponent<AudioSource>();
 
 
         // Asks Android through ContextCompat whether RECORD_AUDIO is granted before touching the
@@ -70,7 +73,6 @@ public class CharacterScript : MonoBehaviour {
                     // the message is shown.
                     if (permissionCheck == 0)
                     {
-                        audios = GetComponent<AudioSource>();
                         // A looping 999-second clip at 44100 Hz; playing it lets GetOutputData
                         // measure the voice.
                         audios.clip = Microphone.Start(null, true, 999, 44100);

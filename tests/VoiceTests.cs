@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -56,7 +58,12 @@ public class VoiceTests : Scene
         GameObject character = Stage();
         AudioSource audio = character.GetComponent<AudioSource>();
         character.AddComponent<CharacterScript>();
+        TextWriter error = Console.Error;
+        StringWriter log = new StringWriter();
+        Console.SetError(log);
         Run(0.1f);
+        Console.SetError(error);
+        Assert.DoesNotContain("Exception", log.ToString());
         Assert.True(GameObject.Find("MicMessage").GetComponent<Text>().enabled);
         Assert.Null(audio.clip);
 
