@@ -43,8 +43,8 @@ public class CharacterScript : MonoBehaviour {
     /// </summary>
     public void micon()
     {
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen awake during voice play.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen awake during voice play.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         //レンダラーを取得
         renderer = GetComponent<Renderer>();

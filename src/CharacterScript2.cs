@@ -39,9 +39,8 @@ public class CharacterScript2 : MonoBehaviour {
     // Use this for initialization
     void Start () {
 
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on while the player is only speaking
-		// and not touching it.
-		Screen.sleepTimeout = -1;
+		// The screen stays on while the player is only speaking and not touching it.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         //レンダラーを取得
         renderer = GetComponent<Renderer>();

@@ -50,6 +50,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     /// <summary>The player's log is standard error.</summary>
     public static class Debug
     {
