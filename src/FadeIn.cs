@@ -19,6 +19,6 @@ public class FadeIn : MonoBehaviour
 		GameObject.Find ("Fade").GetComponent<Image> ().color = new Color (red, green, blue, alfa);
 		// Alpha starts at 1 and falls 0.01 per frame, so it reaches zero after 100 frames, about
 		// 1.7 s at 60 fps.
-		alfa -= 0.01f;
+		alfa -= speed;
 	}
 }

@@ -21,6 +21,6 @@ public class FadeoutScript : MonoBehaviour {
         GameObject.Find("Fade").GetComponent<Image>().color = new Color(red, green, blue, alfa);
         // Alpha starts at the float default of 0 and rises 0.01 per frame, so the image is opaque
         // after 100 frames.
-        alfa = (alfa + 0.01f);
+        alfa += speed;
 	}
 }
