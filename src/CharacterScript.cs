@@ -6,7 +6,7 @@ public class CharacterScript : MonoBehaviour {
 
     public static GameObject instance = null;
 
-    private bool isGrounded;
+    private bool isJumping;
 
 	public int coin = 0;
 
@@ -98,21 +98,20 @@ public class CharacterScript : MonoBehaviour {
     float GetAveragedVolume()
     {
         float[] data = new float[256];
-        float a = 0;
+        float sum = 0;
         audios.GetOutputData(data, 0);
         foreach (float s in data)
         {
-            a += Mathf.Abs(s);
+            sum += Mathf.Abs(s);
         }
-        return a / 256;
+        return sum / 256;
     }
 
     void FixedUpdate()
     {
-        float a;
-        a = GetAveragedVolume();
+        float volume = GetAveragedVolume();
 
-        print(a);
+        print(volume);
 
         float getY = rigidbody2D.velocity.y;
         float getX = rigidbody2D.velocity.x;
@@ -121,33 +120,33 @@ public class CharacterScript : MonoBehaviour {
         // allowed.
         if (getY == 0 && getX > 0.01f)
         {
-            isGrounded = false;
+            isJumping = false;
             anim.SetBool("jump", false);
             anim.SetBool("walk", true);
         }
 
 
         // 0.025 - 0.05 の声（のくせに0.03くらい）
-        if (a >= 0.025f && a < 0.050f && !isGrounded)
+        if (volume >= 0.025f && volume < 0.050f && !isJumping)
         {
-            // isGrounded true blocks further jumps until a landing clears it. The two loudness
+            // isJumping true blocks further jumps until a landing clears it. The two loudness
             // bands never overlap.
-            isGrounded = true;
+            isJumping = true;
             rigidbody2D.AddForce(Vector2.up * 850f);
             GameObject.Find("sound").GetComponent<Jumpsound>().enabled = true;
         }
 
 
         // 0.05以上の声
-        if (a >= 0.050f && !isGrounded)
+        if (volume >= 0.050f && !isJumping)
         {
-            isGrounded = true;
+            isJumping = true;
             rigidbody2D.AddForce(Vector2.up * 1250f);
             GameObject.Find("sound").GetComponent<Jumpsound>().enabled = true;
         }
 
         // 音を発生させた場合
-        if (a >= 0.005f)
+        if (volume >= 0.005f)
         {
             // A voice of 0.005 or more gives a constant speed of 9 to the right. The vertical
             // speed is kept so jumps continue.
@@ -156,7 +155,7 @@ public class CharacterScript : MonoBehaviour {
             anim.SetBool("walk", true);
         }
 
-        if (a < 0.005f)
+        if (volume < 0.005f)
         {
             rigidbody2D.velocity = new Vector2(0, rigidbody2D.velocity.y);
             anim.SetBool("walk", false);
@@ -168,14 +167,14 @@ public class CharacterScript : MonoBehaviour {
         // overrides the walk state set above.
         if (getY > 0.01f)
         {
-            isGrounded = true;
+            isJumping = true;
             anim.SetBool("walk", false);
             anim.SetBool("jump", true);
 
         }
         else if (getY < -0.01f)
         {
-            isGrounded = true;
+            isJumping = true;
             anim.SetBool("walk", false);
             anim.SetBool("jump", true);
         }
@@ -190,7 +189,7 @@ public class CharacterScript : MonoBehaviour {
             // Becoming a child of the ground lets the character travel with moving or falling
             // platforms.
             transform.SetParent(col.transform);
-            isGrounded = false;
+            isJumping = false;
         }
     }
 

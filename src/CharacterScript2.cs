@@ -6,7 +6,7 @@ public class CharacterScript2 : MonoBehaviour {
 
     public static GameObject instance = null;
 
-    private bool isGrounded;
+    private bool isJumping;
 
 	public int coin = 0;
 
@@ -86,55 +86,53 @@ public class CharacterScript2 : MonoBehaviour {
     float GetAveragedVolume()
     {
         float[] data = new float[256];
-        float a = 0;
+        float sum = 0;
         audios.GetOutputData(data, 0);
         foreach (float s in data)
         {
-            a += Mathf.Abs(s);
+            sum += Mathf.Abs(s);
         }
-        return a / 256;
+        return sum / 256;
     }
 
     void FixedUpdate()
     {
-        float a;
-        a = GetAveragedVolume();
+        float volume = GetAveragedVolume();
 
-        print(a);
+        print(volume);
 
         float getY = rigidbody2D.velocity.y;
 
-        // isGrounded true means a jump is under way. Zero vertical speed while moving right rearms
-        // jumping.
+        // Zero vertical speed while moving right ends the jump under way and rearms jumping.
         if (getY == 0 && rigidbody2D.velocity.x > 0.01f)
         {
-            isGrounded = false;
+            isJumping = false;
             anim.SetBool("jump", false);
             anim.SetBool("walk", true);
         }
 
 
         // 0.025 - 0.05 の声（のくせに0.03くらい）
-        if (a >= 0.025f && a < 0.050f && !isGrounded)
+        if (volume >= 0.025f && volume < 0.050f && !isJumping)
         {
             // Setting the flag at once stops this jump from being added again on the following
             // physics steps until the character lands.
-            isGrounded = true;
+            isJumping = true;
             rigidbody2D.AddForce(Vector2.up * 850f);
             GameObject.Find("sound").GetComponent<Jumpsound>().enabled = true;
         }
 
 
         // 0.05以上の声
-        if (a >= 0.050f && !isGrounded)
+        if (volume >= 0.050f && !isJumping)
         {
-            isGrounded = true;
+            isJumping = true;
             rigidbody2D.AddForce(Vector2.up * 1250f);
             GameObject.Find("sound").GetComponent<Jumpsound>().enabled = true;
         }
 
         // 音を発生させた場合
-        if (a >= 0.005f)
+        if (volume >= 0.005f)
         {
             // Any sound of 0.005 or more sets a fixed speed of 9 to the right. The vertical speed
             // is kept so a jump is not cut short.
@@ -143,7 +141,7 @@ public class CharacterScript2 : MonoBehaviour {
             anim.SetBool("walk", true);
         }
 
-        if (a < 0.005f)
+        if (volume < 0.005f)
         {
             rigidbody2D.velocity = new Vector2(0, rigidbody2D.velocity.y);
             anim.SetBool("walk", false);
@@ -155,14 +153,14 @@ public class CharacterScript2 : MonoBehaviour {
         // set above.
         if (getY > 0.01f)
         {
-            isGrounded = true;
+            isJumping = true;
             anim.SetBool("walk", false);
             anim.SetBool("jump", true);
 
         }
         else if (getY < -0.01f)
         {
-            isGrounded = true;
+            isJumping = true;
             anim.SetBool("walk", false);
             anim.SetBool("jump", true);
         }
@@ -177,7 +175,7 @@ public class CharacterScript2 : MonoBehaviour {
             // Parenting to the ground object makes the character ride along when a platform moves
             // or falls.
             transform.SetParent(col.transform);
-            isGrounded = false;
+            isJumping = false;
         }
     }
 
