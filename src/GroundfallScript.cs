@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GroundfallScript : MonoBehaviour {
 
-    bool b = false;
+    bool falling = false;
 
     void OnCollisionEnter2D(Collision2D collision)
     {
@@ -16,12 +16,12 @@ public class GroundfallScript : MonoBehaviour {
 
     public void Fall()
     {
-        this.b = true;
+        this.falling = true;
     }
    
     void Update()
     {
-        if (b)
+        if (falling)
         {
             // The step is per frame, so the fall speed depends on frame rate: 0.1 units per frame
             // is about 6 units/s at 60 fps.

@@ -5,17 +5,17 @@ using UnityEngine;
 
 public class sort3 : MonoBehaviour {
 	/// <summary>
-	/// Bubble sort. day keeps the index of the last swap, so the next pass stops there because
-	/// later items are already in order.
+	/// Bubble sort. lastSwap keeps the index of the last swap, so the next pass stops there
+	/// because later items are already in order.
 	/// </summary>
 	static void Sort<T>(List<T> data) where T : IComparable<T>
 	{
-		int day = data.Count - 1;
+		int lastSwap = data.Count - 1;
 		do
 		{
-			int tmpday = day;
-			day = 0;
-			for (int j = 0; j < tmpday; j++)
+			int end = lastSwap;
+			lastSwap = 0;
+			for (int j = 0; j < end; j++)
 			{
  
 				if (data[j].CompareTo(data[j + 1]) > 0)
@@ -23,10 +23,10 @@ public class sort3 : MonoBehaviour {
 					T tmp = data[j];
 					data[j] = data[j + 1];
 					data[j + 1] = tmp;
-					day = j;
+					lastSwap = j;
 				}
 			}
-		} while (day != 0);
+		} while (lastSwap != 0);
 	}
  
  
