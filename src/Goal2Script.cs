@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public class Goal2Script : MonoBehaviour
 {
-    GameObject togetoge;
+    GameObject player;
 
     // Use this for initialization
     void Start()
@@ -36,10 +36,10 @@ public class Goal2Script : MonoBehaviour
             GameObject.Find("timetext").GetComponent<times>().enabled = false;
             GameObject.Find("Character").GetComponent<AudioSource>().enabled = false;
             GameObject.Find("sound").GetComponent<Clearsound>().enabled = true;
-            togetoge = GameObject.FindWithTag("Player");
+            player = GameObject.FindWithTag("Player");
             // The layer name must exist in the project, because NameToLayer returns -1 for an
             // unknown name.
-            togetoge.layer = LayerMask.NameToLayer("sibou");
+            player.layer = LayerMask.NameToLayer("sibou");
             GameObject.Find("Character").GetComponent<Animator>().Play("kuria");
             GameObject.Find("BackGround").GetComponent<AudioSource>().enabled = false;
             // Freezing the body and disabling the character's AudioSource stop the voice from

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public class Goal3Script : MonoBehaviour
 {
-    GameObject togetoge;
+    GameObject player;
 
     // Use this for initialization
     void Start()
@@ -36,10 +36,10 @@ public class Goal3Script : MonoBehaviour
             GameObject.Find("timetext").GetComponent<times>().enabled = false;
             GameObject.Find("Character").GetComponent<AudioSource>().enabled = false;
             GameObject.Find("sound").GetComponent<Clearsound>().enabled = true;
-            togetoge = GameObject.FindWithTag("Player");
+            player = GameObject.FindWithTag("Player");
             // NameToLayer returns -1 if the "sibou" layer is not defined, so the name must stay in
             // the project's layer list.
-            togetoge.layer = LayerMask.NameToLayer("sibou");
+            player.layer = LayerMask.NameToLayer("sibou");
             GameObject.Find("Character").GetComponent<Animator>().Play("kuria");
             GameObject.Find("BackGround").GetComponent<AudioSource>().enabled = false;
             // All motion is frozen so voice input cannot move the character while the clear

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public class Goal4Script : MonoBehaviour
 {
-    GameObject togetoge;
+    GameObject player;
 
     // Use this for initialization
     void Start()
@@ -36,9 +36,9 @@ public class Goal4Script : MonoBehaviour
             GameObject.Find("timetext").GetComponent<times>().enabled = false;
             GameObject.Find("Character").GetComponent<AudioSource>().enabled = false;
             GameObject.Find("sound").GetComponent<Clearsound>().enabled = true;
-            togetoge = GameObject.FindWithTag("Player");
+            player = GameObject.FindWithTag("Player");
             // The target layer is looked up by name, and an unknown name gives -1.
-            togetoge.layer = LayerMask.NameToLayer("sibou");
+            player.layer = LayerMask.NameToLayer("sibou");
             GameObject.Find("Character").GetComponent<Animator>().Play("kuria");
             GameObject.Find("BackGround").GetComponent<AudioSource>().enabled = false;
             // Freezing the Rigidbody2D keeps the character in place after the goal is touched.

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public class Goal5Script : MonoBehaviour
 {
-    GameObject togetoge;
+    GameObject player;
 
     // Use this for initialization
     void Start()
@@ -36,10 +36,10 @@ public class Goal5Script : MonoBehaviour
             GameObject.Find("timetext").GetComponent<times>().enabled = false;
             GameObject.Find("Character").GetComponent<AudioSource>().enabled = false;
             GameObject.Find("sound").GetComponent<Clearsound>().enabled = true;
-            togetoge = GameObject.FindWithTag("Player");
+            player = GameObject.FindWithTag("Player");
             // The "sibou" layer must be defined, because NameToLayer returns -1 for a missing
             // name.
-            togetoge.layer = LayerMask.NameToLayer("sibou");
+            player.layer = LayerMask.NameToLayer("sibou");
             GameObject.Find("Character").GetComponent<Animator>().Play("kuria");
             GameObject.Find("BackGround").GetComponent<AudioSource>().enabled = false;
             // Once frozen, the character stays put even though the voice code still sets its

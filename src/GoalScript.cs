@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public class GoalScript : MonoBehaviour
 {
-    GameObject togetoge;
+    GameObject player;
     // Use this for initialization
     void Start()
     {
@@ -36,10 +36,10 @@ public class GoalScript : MonoBehaviour
             GameObject.Find("timetext").GetComponent<times>().enabled = false;
             GameObject.Find("Character").GetComponent<AudioSource>().enabled = false;
             GameObject.Find("sound").GetComponent<Clearsound>().enabled = true;
-            togetoge = GameObject.FindWithTag("Player");
+            player = GameObject.FindWithTag("Player");
             // NameToLayer gives -1 when the layer is not defined, so "sibou" must exist in the
             // project.
-            togetoge.layer = LayerMask.NameToLayer("sibou");
+            player.layer = LayerMask.NameToLayer("sibou");
             GameObject.Find("Character").GetComponent<Animator>().Play("kuria");
             GameObject.Find("BackGround").GetComponent<AudioSource>().enabled = false;
             // Freezing stops physics moving the character while the clear animation plays.

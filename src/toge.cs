@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class toge : MonoBehaviour
 {
   
-  GameObject togetoge;
+  GameObject player;
    GameObject togetogetoge;
     // Use this for initialization
     void Start()
@@ -30,8 +30,8 @@ public class toge : MonoBehaviour
 GameObject.Find( "Character" ).GetComponent<AudioSource>().enabled = false;
        
        
-       togetoge = GameObject.FindWithTag("Player") ;
-     togetoge.layer = LayerMask.NameToLayer("sibou");
+       player = GameObject.FindWithTag("Player") ;
+     player.layer = LayerMask.NameToLayer("sibou");
      
      GameObject.Find ("Character").GetComponent<Animator> ().Play ("sibou");
        // FreezeAll stops both movement and rotation, so the death animation plays in place.

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 public class toge2 : MonoBehaviour
 {
   
-  GameObject togetoge;
+  GameObject player;
    GameObject togetogetoge;
     // Use this for initialization
     void Start()
@@ -26,8 +26,8 @@ public class toge2 : MonoBehaviour
 GameObject.Find( "Character" ).GetComponent<AudioSource>().enabled = false;
        
        
-       togetoge = GameObject.FindWithTag("Player") ;
-     togetoge.layer = LayerMask.NameToLayer("sibou");
+       player = GameObject.FindWithTag("Player") ;
+     player.layer = LayerMask.NameToLayer("sibou");
      
      GameObject.Find ("Character").GetComponent<Animator> ().Play ("sibou");
        // FreezeAll stops both movement and rotation, so the death animation plays in place.
