@@ -13,7 +13,7 @@ public class textkakikomi : MonoBehaviour
 
   public void  WriteAndRead( string text  )
   {
-    float timeE = PlayerPrefs.GetFloat("TIME");//クリアタイムを入れる
+    float clearTime = PlayerPrefs.GetFloat("TIME");//クリアタイムを入れる
     FileInfo fi = new FileInfo(Application.persistentDataPath + "/rank.txt");
 
     // AppendText creates rank.txt if it does not exist.
@@ -21,7 +21,7 @@ public class textkakikomi : MonoBehaviour
    
     
     // Two decimals, padded to six characters. For example, 12.5 becomes " 12.50".
-    sw.WriteLine(timeE.ToString("F2").PadLeft(6,' ')) ;
+    sw.WriteLine(clearTime.ToString("F2").PadLeft(6,' ')) ;
     sw.Flush();
     sw.Close();
 

@@ -15,14 +15,14 @@ public class textkakikomi4 : MonoBehaviour
 
     // Needs an object named scoreText with a score component, or this throws.
     PlayerPrefs.SetFloat("SCORE2", GameObject.Find ("scoreText").GetComponent<score> ().Score);
-    float timeE = PlayerPrefs.GetFloat("SCORE2");//スコアを入れる
+    float endlessScore = PlayerPrefs.GetFloat("SCORE2");//スコアを入れる
     FileInfo fi = new FileInfo(Application.persistentDataPath + "/rank4.txt");
 
     StreamWriter sw = fi.AppendText();
    
     
     // F0 rounds to a whole number, padded to six characters. For example, 1234.6 becomes "  1235".
-    sw.WriteLine(timeE.ToString("F0").PadLeft(6,' ')) ;
+    sw.WriteLine(endlessScore.ToString("F0").PadLeft(6,' ')) ;
     sw.Flush();
     sw.Close();
 
