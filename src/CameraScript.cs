@@ -14,9 +14,7 @@ public class CameraScript : MonoBehaviour {
 	void Update () {
 		// プレイヤーの移動に合わせて、カメラも移動
 
-		Vector3 pos = new Vector3 (player.transform.position.x, 10f, -10f);
-
-		transform.position = pos;
+		transform.position = new Vector3 (player.transform.position.x, 10f, -10f);
 		// Clamps x at 0: a player at x = -3 leaves the camera at 0.
 		if (transform.position.x < 0) {
 			transform.position = new Vector3(0,10f,-10f);

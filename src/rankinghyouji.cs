@@ -46,7 +46,6 @@ public class rankinghyouji : MonoBehaviour
     /// データが無い場合に表示するテキストです。
     private string SetDefaultText()
     {
-        string text = "---";
-        return text;
+        return "---";
     }
 }

@@ -47,7 +47,6 @@ public class rankinghyouji4 : MonoBehaviour
     /// データが無い場合に表示するテキストです。
     private string SetDefaultText()
     {
-        string text = "---";
-        return text;
+        return "---";
     }
 }
