@@ -24,15 +24,12 @@ public class mugen2 : MonoBehaviour
         {
             // Clones spawned earlier are found by their instance names and removed before the next
             // segment is spawned.
-            GameObject Gomi = GameObject.Find("GameObject2(Clone)");
-            GameObject Gomi2 = GameObject.Find("GameObject3(Clone)");
-            Destroy(Gomi);
-            Destroy(Gomi2);
+            Destroy(GameObject.Find("GameObject2(Clone)"));
+            Destroy(GameObject.Find("GameObject3(Clone)"));
 
             // Picks a prefab uniformly from Stage. Stage must be non-empty: Range(0,0) returns 0,
             // and indexing an empty array throws.
-            GameObject stagePrefab = Stage[Random.Range(0, Stage.Length)];
-            Instantiate(stagePrefab, transform.position, Quaternion.identity);
+            Instantiate(Stage[Random.Range(0, Stage.Length)], transform.position, Quaternion.identity);
 
         }
     }

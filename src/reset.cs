@@ -25,10 +25,9 @@ public class reset : MonoBehaviour
 
     IEnumerator E()
     {
-        GameObject obj = GameObject.Find("BackGround");
         // The background object is destroyed before the wait, so its audio stops at once rather
         // than 0.2 seconds later.
-        Destroy(obj);
+        Destroy(GameObject.Find("BackGround"));
         yield return new WaitForSeconds(0.2f);
 
         // CLEARSTAGE selects the home scene. 2 and 3 have their own scenes; any other value,

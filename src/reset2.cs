@@ -24,16 +24,14 @@ public class reset2 : MonoBehaviour
 
     IEnumerator E()
     {
-        GameObject obj = GameObject.Find("BackGround");
-        Destroy(obj);
+        Destroy(GameObject.Find("BackGround"));
         yield return new WaitForSeconds(0.2f);
 
         // The interstitial is released first, because the lookup needs "banner2" before that
         // object is destroyed.
         GameObject.Find("banner2").GetComponent<AdMob2>().interstitial.Destroy();
 
-        GameObject obj2 = GameObject.Find("banner2");
-        Destroy(obj2);
+        Destroy(GameObject.Find("banner2"));
 
 
         // All three branches load ToHomeScene, so the CLEARSTAGE value does not change the

@@ -35,11 +35,9 @@ public class reset3 : MonoBehaviour
         // object is destroyed.
         GameObject.Find("banner2").GetComponent<AdMob2>().interstitial.Destroy();
 
-        GameObject obj2 = GameObject.Find("banner2");
-        Destroy(obj2);
+        Destroy(GameObject.Find("banner2"));
 
-        GameObject obj = GameObject.Find("Canvas22");
-        Destroy(obj);
+        Destroy(GameObject.Find("Canvas22"));
 
 
         // All three branches load ToHomeScene, so the CLEARSTAGE value does not change the

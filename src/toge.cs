@@ -21,8 +21,7 @@ public class toge : MonoBehaviour
     /// </summary>
     void OnCollisionEnter2D(Collision2D collision) {
     if (collision.gameObject.CompareTag("Player")){
-       GameObject BackGround = GameObject.Find("BackGround");
-     Destroy(BackGround);
+     Destroy(GameObject.Find("BackGround"));
 
        // The timer stops first, so the shown time stays at the moment of contact.
        GameObject.Find( "timetext" ).GetComponent< times >().enabled = false;
@@ -80,8 +79,7 @@ StartCoroutine("E");
   // Fade must have a FadeoutScript component; enabling it starts the fade.
   GameObject.Find( "Fade").GetComponent<FadeoutScript>().enabled = true;
     yield return new WaitForSeconds(2.0f);
-    GameObject obj3 = GameObject.Find("Canvas22");
-     Destroy(obj3);
+     Destroy(GameObject.Find("Canvas22"));
      GameObject.Find( "Canvas4" ).GetComponent< Canvas >().enabled = false;
     GameObject.Find("timetext").GetComponent<Text>().text = string.Empty;
      GameObject.Find( "timetext" ).GetComponent< times >().enabled = false;
